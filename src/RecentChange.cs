@@ -1,0 +1,169 @@
+using System;
+
+namespace ClientShell
+{
+    /// <summary>
+    /// One row of the failed-subtask list, parsed from a single tab-separated line received from
+    /// the sync service.
+    /// </summary>
+    public class FailedSubTask
+    {
+        public string Index
+        {
+            get;
+            set;
+        }
+
+        public string TaskName
+        {
+            get;
+            set;
+        }
+
+        public string Para1
+        {
+            get;
+            set;
+        }
+
+        public string Para2
+        {
+            get;
+            set;
+        }
+
+        public string Reason
+        {
+            get;
+            set;
+        }
+
+        public string TaskId
+        {
+            get;
+            set;
+        }
+
+        public string IconColor
+        {
+            get
+            {
+                return ClientSettings.GetColor(200).ToString();
+            }
+        }
+
+        public FailedSubTask(SysTrayPage spage, string fp)
+        {
+            try
+            {
+                // Fields are positional; a line with fewer than six fields throws, and the catch
+                // leaves the later properties null instead of failing the list.
+                var strArray = fp.Split(new char[] { '\t' });
+                this.Index    = strArray[0];
+                this.TaskName = strArray[1];
+                this.Para1    = RecentChangeItem.GetShortString(strArray[2], 45);
+                this.Para2    = strArray[3];
+                this.Reason   = strArray[4];
+                this.TaskId   = strArray[5];
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+
+    public class RecentChangeItem
+    {
+        public string FileType
+        {
+            get;
+            set;
+        }
+
+        public string FileName
+        {
+            get;
+            set;
+        }
+        
+        public string FullPath
+        {
+            get;
+            set;
+        }
+
+        public string Operation
+        {
+            get;
+            set;
+        }
+
+        public string Operator
+        {
+            get;
+            set;
+        }
+
+        public string Note
+        {
+            get
+            {
+                return this.Operation + "  " + this.Operator;
+            }
+        }
+
+        public string BtnColor
+        {
+            get
+            {
+                return ClientSettings.GetColor(200).ToString();
+            }
+        }
+
+        public string IconColor
+        {
+            get
+            {
+                return "#404040";
+            }
+        }
+
+        /// <summary>
+        /// Keeps the head and tail and drops the middle. With MaxLen 45, n is 21, so the result is
+        /// 21 + 3 + 21 = 45 characters; null src throws.
+        /// </summary>
+        public static string GetShortString(string src, int MaxLen)
+        {
+            if (src.Length <= MaxLen)
+                return src;
+
+            int n = (MaxLen - 3) / 2;
+            string a = src.Substring(0, n);
+            string b = src.Substring(src.Length - n);
+            return a + "..." + b;
+        }
+
+        /// <summary>
+        /// Parses a semicolon-separated line whose second field is a slash-separated path; a line
+        /// without it throws here, outside the catch.
+        /// </summary>
+        public RecentChangeItem(SysTrayPage spage, string fp)
+        {
+            string[] s = fp.Split(new char[] { ';' });
+            string[] fns = s[1].Split(new char[] { '/' });
+            this.FileName = GetShortString(fns[fns.Length-1], 50);
+            this.FullPath = s[1];
+            this.FileType = spage.GetFileIcon(this.FileName);
+            // Operation and operator are optional trailing fields; when absent they stay null and
+            // Note shows only the separator.
+            try
+            {
+                this.Operation = s[2];
+                this.Operator  = s[3];
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}
