@@ -48,7 +48,7 @@ namespace ClientShell
         {
             get
             {
-                return ClientSettings.GetColor(200).ToString();
+                return ClientSettings.GetColor(200);
             }
         }
 
@@ -58,7 +58,7 @@ namespace ClientShell
             {
                 // Fields are positional; a line with fewer than six fields throws, and the catch
                 // leaves the later properties null instead of failing the list.
-                var strArray = fp.Split(new char[] { '\t' });
+                var strArray = fp.Split('\t');
                 this.Index    = strArray[0];
                 this.TaskName = strArray[1];
                 this.Para1    = RecentChangeItem.GetShortString(strArray[2], 45);
@@ -116,7 +116,7 @@ namespace ClientShell
         {
             get
             {
-                return ClientSettings.GetColor(200).ToString();
+                return ClientSettings.GetColor(200);
             }
         }
 
@@ -149,8 +149,8 @@ namespace ClientShell
         /// </summary>
         public RecentChangeItem(SysTrayPage spage, string fp)
         {
-            string[] s = fp.Split(new char[] { ';' });
-            string[] fns = s[1].Split(new char[] { '/' });
+            string[] s = fp.Split(';');
+            string[] fns = s[1].Split('/');
             this.FileName = GetShortString(fns[fns.Length-1], 50);
             this.FullPath = s[1];
             this.FileType = spage.GetFileIcon(this.FileName);
