@@ -52,19 +52,19 @@ namespace ClientShell
             }
         }
 
-        public FailedSubTask(SysTrayPage spage, string fp)
+        public FailedSubTask(SysTrayPage spage, string line)
         {
             try
             {
                 // Fields are positional; a line with fewer than six fields throws, and the catch
                 // leaves the later properties null instead of failing the list.
-                var strArray = fp.Split('\t');
-                this.Index    = strArray[0];
-                this.TaskName = strArray[1];
-                this.Para1    = RecentChangeItem.GetShortString(strArray[2], 45);
-                this.Para2    = strArray[3];
-                this.Reason   = strArray[4];
-                this.TaskId   = strArray[5];
+                var fields = line.Split('\t');
+                this.Index    = fields[0];
+                this.TaskName = fields[1];
+                this.Para1    = RecentChangeItem.GetShortString(fields[2], 45);
+                this.Para2    = fields[3];
+                this.Reason   = fields[4];
+                this.TaskId   = fields[5];
             }
             catch (Exception)
             {
@@ -147,19 +147,19 @@ namespace ClientShell
         /// Parses a semicolon-separated line whose second field is a slash-separated path; a line
         /// without it throws here, outside the catch.
         /// </summary>
-        public RecentChangeItem(SysTrayPage spage, string fp)
+        public RecentChangeItem(SysTrayPage spage, string line)
         {
-            string[] s = fp.Split(';');
-            string[] fns = s[1].Split('/');
-            this.FileName = GetShortString(fns[fns.Length-1], 50);
-            this.FullPath = s[1];
+            string[] fields = line.Split(';');
+            string[] pathParts = fields[1].Split('/');
+            this.FileName = GetShortString(pathParts[pathParts.Length-1], 50);
+            this.FullPath = fields[1];
             this.FileType = spage.GetFileIcon(this.FileName);
             // Operation and operator are optional trailing fields; when absent they stay null and
             // Note shows only the separator.
             try
             {
-                this.Operation = s[2];
-                this.Operator  = s[3];
+                this.Operation = fields[2];
+                this.Operator  = fields[3];
             }
             catch (Exception)
             {
