@@ -138,9 +138,7 @@ namespace ClientShell
                 return src;
 
             int n = (MaxLen - 3) / 2;
-            string a = src.Substring(0, n);
-            string b = src.Substring(src.Length - n);
-            return a + "..." + b;
+            return src.Substring(0, n) + "..." + src.Substring(src.Length - n);
         }
 
         /// <summary>
